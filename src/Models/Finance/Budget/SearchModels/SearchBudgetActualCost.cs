@@ -1,0 +1,13 @@
+namespace Models.Budget
+{
+    using global::Models.Base;
+    using System.Collections.Generic;
+
+    public class SearchBudgetActualCost : QuickSearchModel
+    {
+        public int? SrchEmployeeCode { get; set; }
+        public int? SrchBudgetActualCostTypeCode { get; set; }
+        public int? SrchCostYear { get; set; }
+        public List<int> SrchCostMonth { get; set; } 
+    }
+}
