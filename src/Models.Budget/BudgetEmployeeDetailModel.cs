@@ -41,7 +41,7 @@ namespace Models.Budget
            {
 
                if (EndEffectMonth != 0)
-                   return Convert.ToDateTime("01/" + EndEffectMonth.ToString() + "/" + EndEffectYear.ToString());
+                   return new DateTime(EndEffectYear, EndEffectMonth, 1);
                else
                    return DateTime.MinValue;
            }
