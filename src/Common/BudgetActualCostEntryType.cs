@@ -1,0 +1,8 @@
+namespace Common
+{
+    public enum BudgetActualCostEntryType
+    {
+        ManualEditing = 1,
+        Import = 2
+    }
+}
