@@ -123,7 +123,7 @@ namespace Models.Budget
         {
             DateTime _today = DateTime.Today;
 
-            return _today > GetToDate();
+            return _today >= GetToDate().AddMonths(1);
         }
 
         public bool IsYearMonthInRange(int year, int month)

@@ -73,6 +73,7 @@ namespace Models.Budget.Tests
             Assert.Equal("7 - ميزانية", head.CodeNameAr);
             Assert.True(head.IsBudgetHeadPeriodEnded());
             Assert.False(Head(2999, 1, 2999, 12).IsBudgetHeadPeriodEnded());
+            Assert.False(Head(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Year, DateTime.Today.Month).IsBudgetHeadPeriodEnded());
         }
 
         [Theory]
