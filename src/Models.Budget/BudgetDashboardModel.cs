@@ -15,7 +15,7 @@ namespace Models.Budget
        public string YearMonth
        {
            get
-           { return string.Format(Year.ToString()+"/") + ( (Month > 9) ? Month.ToString() : string.Format("0{0}", Month));
+           { return Year.ToString() + "/" + ( (Month > 9) ? Month.ToString() : string.Format("0{0}", Month));
            }
        }
 

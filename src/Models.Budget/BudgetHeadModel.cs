@@ -95,9 +95,8 @@ namespace Models.Budget
         {
 
             List<DateTime> listDateYearMonth = new List<DateTime>();
-            var _fromDate = GetFromDate();
             var _toDate = GetToDate();
-            for (var dt = _fromDate; dt <= _toDate; dt = dt.AddMonths(1))
+            for (var dt = GetFromDate(); dt <= _toDate; dt = dt.AddMonths(1))
             {
                 listDateYearMonth.Add(dt);
             }
@@ -121,9 +120,7 @@ namespace Models.Budget
 
         public bool IsBudgetHeadPeriodEnded()
         {
-            DateTime _today = DateTime.Today;
-
-            return _today >= GetToDate().AddMonths(1);
+            return DateTime.Today >= GetToDate().AddMonths(1);
         }
 
         public bool IsYearMonthInRange(int year, int month)

@@ -1,6 +1,6 @@
 namespace Models.Budget
 {
-    using global::Models.Base;
+    using Models.Base;
     using System.Collections.Generic;
 
     public class SearchBudgetActualCost : QuickSearchModel

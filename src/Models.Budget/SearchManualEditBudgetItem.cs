@@ -1,7 +1,7 @@
 namespace Models.Budget
 {
     using System;
-    using global::Models.Base;
+    using Models.Base;
     using System.ComponentModel.DataAnnotations;
 
     public  class SearchManualEditBudgetItem
